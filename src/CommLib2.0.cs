@@ -49,4 +49,34 @@ namespace CommLib
     public delegate void ListeningAcceptedEventHandler(object sender);
     public delegate void ListeningFinEventHandler(object sender, CommEventArgs e);
     internal delegate void WindowProcHandler(event_type wParam, IntPtr lParam);
+
+    public class CommNumEventArgs : EventArgs
+    {
+        private int num;
+        public CommNumEventArgs(int num)
+        {
+            this.num = num;
+        }
+        public int Num { get { return num; } }
+    }
+
+    public class CommEventArgs : EventArgs
+    {
+        private int result;
+        public CommEventArgs(int result)
+        {
+            this.result = result;
+        }
+        public int Result { get { return result; } }
+    }
+
+    public class FileTransProgressEventArgs : EventArgs
+    {
+        private int progress;
+        public FileTransProgressEventArgs(int progress)
+        {
+            this.progress = progress;
+        }
+        public int Progress { get { return progress; } }
+    }
 }
