@@ -40,7 +40,7 @@ namespace CommLib
         EV_FILE_TRANSPORTING2
     }
 
-    // 以下デリケート 
+    // 以下デリゲート
     public delegate void SearchedEventHandler(object sender, CommNumEventArgs e);
     public delegate void FileFoundEventHandler(object sender, CommNumEventArgs e);
     public delegate void ProcedureCompletedEventHandler(object sender, CommEventArgs e);
